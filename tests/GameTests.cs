@@ -1,0 +1,46 @@
+using System;
+using System.IO;
+using UnityEngine;
+using Xunit;
+
+public class GameTests
+{
+    static string Play(string input)
+    {
+        var output = new StringWriter();
+        Application.quit = false;
+        Console.SetIn(new StringReader(input));
+        Console.SetOut(output);
+        Program.Main();
+        return output.ToString();
+    }
+
+    [Fact]
+    public void NewGameStartsTheRunAndExitEndsTheProgram()
+    {
+        Assert.Contains("Player (0.0, 1.0, 0.0)", Play("click New Game"));
+        Assert.DoesNotContain("Player", Play("click Exit\nclick New Game"));
+    }
+
+    [Fact]
+    public void BoxRunsForwardAndDAndASteerIt() => Assert.Contains("Player (0.8, 1.0, 0.6)", Play("click New Game\n5 d\n10 a"));
+
+    [Fact]
+    public void CameraFollowsAtItsOffset() => Assert.Contains("Main Camera (0.0, 2.0, 22.1)", Play("click New Game\n100"));
+
+    [Fact]
+    public void ScoreShowsTheDistance() => Assert.Contains("Score: 27", Play("click New Game\n100"));
+
+    [Fact]
+    public void ObstacleEndsTheRunAndMainMenuBringsBackTheMenu() => Assert.Contains(
+        "Score: 48\nDeathParticles(Clone) (0.0, 1.0, 48.5)\nBox: Game Over\nButton: Main Menu\nButton: Quit\nMenu",
+        Play("click New Game\n300\nclick Main Menu"));
+
+    [Fact]
+    public void TriggerObstacleStopsTheScoreWhileTheRunGoesOn()
+    {
+        var output = Play("click New Game\n1 d\n60\n1 a\n150");
+        Assert.Contains("Main Camera (4.9, 2.0, 116.0)\nScore (0.0, 0.0, 0.0) Score: 79\nDeathParticles(Clone)", output);
+        Assert.DoesNotContain("Game Over", output);
+    }
+}
