@@ -32,6 +32,11 @@ public class GameTests
     public void ScoreShowsTheDistance() => Assert.Contains("Score: 27", Play("click New Game\n100"));
 
     [Fact]
+    public void ControlsShowsTheControlsText() => Assert.EndsWith(
+        "Box: Below are the Controls..\n The player will automatically move you are supposed to move and escape from obstacles.Press 'A'to move left and Press 'D'to move right.\nButton: Exit\n",
+        Play("click Controls\n5"));
+
+    [Fact]
     public void ObstacleEndsTheRunAndMainMenuBringsBackTheMenu() => Assert.Contains(
         "Score: 48\nDeathParticles(Clone) (0.0, 1.0, 48.5)\nBox: Game Over\nButton: Main Menu\nButton: Quit\nMenu",
         Play("click New Game\n300\nclick Main Menu"));

@@ -3,6 +3,7 @@ using UnityEngine;
 public class MainMenu : MonoBehaviour {
 
     public GUISkin skin;
+    bool showControls;
     Rect ctrlscreen = new Rect(Screen.width / 2 - (Screen.width * 0.3f) / 2,
                                Screen.height / 2 - (Screen.height * 0.5f) / 2,
                                Screen.width * 0.25f,
@@ -25,6 +26,10 @@ public class MainMenu : MonoBehaviour {
         }
         //Controls Specifying Button
         if (GUI.Button(ctrlscreen_ctrl, "Controls"))
+        {
+            showControls = true;
+        }
+        if (showControls)
         {
             GUI.Box(new Rect(10, 50, 1000, 1000), "Below are the Controls..\n The player will automatically move you are supposed to move and escape from obstacles.Press 'A'to move left and Press 'D'to move right.");
     }

@@ -45,10 +45,7 @@ public class GameObject : Object
     public void SendMessage(string methodName, object value = null)
     {
         foreach (var behaviour in components.OfType<MonoBehaviour>().Where(b => b.enabled))
-        {
-            behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)
-                ?.Invoke(behaviour, value == null ? null : new[] { value });
-        }
+            behaviour.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(behaviour, value == null ? null : new[] { value });
     }
 }
 
@@ -69,7 +66,7 @@ public class MonoBehaviour : Component { public bool enabled = true; }
 
 public class Collider : Component { public bool isTrigger; }
 
-public class Collision { public Collider collider; }
+public record Collision(Collider collider);
 
 public class Rigidbody : Component
 {
@@ -131,17 +128,14 @@ public static class Engine
         if (!colliders.Any(c => !c.isTrigger && Overlaps(transform, start + new Vector3(0, -0.01f, 0), c.transform)))
             body.velocity = body.velocity + new Vector3(0, -9.81f * Time.deltaTime, 0);
         transform.position = start + body.velocity * Time.deltaTime;
-        foreach (var collider in colliders.Where(c => Overlaps(transform, transform.position, c.transform)))
+        foreach (var collider in colliders.Where(c => Overlaps(transform, transform.position, c.transform) && !Overlaps(transform, start, c.transform)))
         {
-            if (collider.isTrigger)
-            {
-                if (!Overlaps(transform, start, collider.transform)) body.gameObject.SendMessage("OnTriggerEnter", collider);
-            }
+            if (collider.isTrigger) body.gameObject.SendMessage("OnTriggerEnter", collider);
             else
             {
                 transform.position = start;
                 body.velocity = new();
-                body.gameObject.SendMessage("OnCollisionEnter", new Collision { collider = collider });
+                body.gameObject.SendMessage("OnCollisionEnter", new Collision(collider));
             }
         }
     }
