@@ -52,16 +52,6 @@ public class playercollision : MonoBehaviour {
             Die();
             ctrl.enabled = false;
             score1.enabled = false;
-            GUI.Box(winScreen, "Game Over");
-            if (GUI.Button(new Rect(winScreen.x + winScreen.width - 170, winScreen.y + winScreen.height - 60, 150, 40), "Main Menu"))
-            {
-                SceneManager.LoadScene(1);
-            }
-            if (GUI.Button(new Rect(winScreen.x + 20, winScreen.y + winScreen.height - 60, 150, 40), "Quit"))
-            {
-                Application.Quit();
-            }
-            GUI.Label(new Rect(winScreen.x + 120, winScreen.y + 40, 300, 500), "\t Score =" + (mainscore).ToString());
         }
 
         if (movement.enabled)
@@ -73,6 +63,19 @@ public class playercollision : MonoBehaviour {
   
     void OnGUI()
     {
+        if (transform.position.y < -8f)
+        {
+            GUI.Box(winScreen, "Game Over");
+            if (GUI.Button(new Rect(winScreen.x + winScreen.width - 170, winScreen.y + winScreen.height - 60, 150, 40), "Main Menu"))
+            {
+                SceneManager.LoadScene(0);
+            }
+            if (GUI.Button(new Rect(winScreen.x + 20, winScreen.y + winScreen.height - 60, 150, 40), "Quit"))
+            {
+                Application.Quit();
+            }
+            GUI.Label(new Rect(winScreen.x + 120, winScreen.y + 40, 300, 500), "\t Score =" + (mainscore).ToString());
+        }
 
         if (showWinScreen)
         {

@@ -35,12 +35,7 @@ public class GameObject : Object
 
     public GameObject(string name) { this.name = name; transform = AddComponent<Transform>(); scene.Add(this); }
 
-    public T AddComponent<T>() where T : Component, new()
-    {
-        var component = new T { gameObject = this };
-        components.Add(component);
-        return component;
-    }
+    public T AddComponent<T>() where T : Component, new() { var component = new T { gameObject = this }; components.Add(component); return component; }
 
     public void SendMessage(string methodName, object value = null)
     {
@@ -80,11 +75,7 @@ public static class Time { public static float deltaTime = 0.02f; }
 
 public static class Screen { public static int width = 1024, height = 768; }
 
-public static class Input
-{
-    public static string held;
-    public static bool GetKey(string name) => name == held;
-}
+public static class Input { public static string held; public static bool GetKey(string name) => name == held; }
 
 public static class Application
 {
@@ -110,12 +101,7 @@ public static class Engine
         Send("FixedUpdate");
         GameObject.scene.SelectMany(o => o.components.OfType<Rigidbody>()).ToList().ForEach(Step);
         Send("Update");
-        foreach (var pass in new[] { click, null })
-        {
-            GUI.clicked = pass;
-            GUI.drawn.Clear();
-            Send("OnGUI");
-        }
+        foreach (var pass in new[] { click, null }) { GUI.clicked = pass; GUI.drawn.Clear(); Send("OnGUI"); }
     }
 
     static void Send(string methodName) => GameObject.scene.ToList().ForEach(o => o.SendMessage(methodName));
@@ -126,7 +112,7 @@ public static class Engine
         var start = transform.position;
         var colliders = GameObject.scene.Where(o => o != body.gameObject).SelectMany(o => o.components.OfType<Collider>()).ToList();
         if (!colliders.Any(c => !c.isTrigger && Overlaps(transform, start + new Vector3(0, -0.01f, 0), c.transform)))
-            body.velocity = body.velocity + new Vector3(0, -9.81f * Time.deltaTime, 0);
+            body.AddForce(0, -9.81f, 0);
         transform.position = start + body.velocity * Time.deltaTime;
         foreach (var collider in colliders.Where(c => Overlaps(transform, transform.position, c.transform) && !Overlaps(transform, start, c.transform)))
         {
