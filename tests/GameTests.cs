@@ -43,7 +43,7 @@ public class GameTests
 
     [Fact]
     public void FallingOffEndsTheRun() => Assert.Contains(
-        "Box: Game Over\nButton: Main Menu\nButton: Quit\nLabel: \t Score =35.134773\nMenu", Play("click New Game\n4 a\n110\nclick Main Menu"));
+        "DeathParticles(Clone) (-29.9, -8.2, 24.4)\nBox: Game Over\nButton: Main Menu\nButton: Quit\nLabel: \t Score =35.134773\nMenu", Play("click New Game\n4 a\n110\nclick Main Menu"));
 
     [Fact]
     public void TriggerStopsTheScoreOnly()

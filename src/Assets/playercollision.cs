@@ -47,7 +47,7 @@ public class playercollision : MonoBehaviour {
     }
     void Update()
     {
-        if (transform.position.y < -8f) //condition when the player object comes to the bottom
+        if (transform.position.y < -8f && ctrl.enabled) //condition when the player object comes to the bottom
         {
             Die();
             ctrl.enabled = false;

@@ -1,4 +1,4 @@
-// Stand-in for Unity, which does not run here: the members the scripts call, a frame loop and box physics.
+// Stand-in for Unity: the members the scripts call, a frame loop and box physics.
 using System.Reflection;
 
 namespace UnityEngine;
