@@ -74,7 +74,7 @@ public class playercollision : MonoBehaviour {
             {
                 Application.Quit();
             }
-            GUI.Label(new Rect(winScreen.x + 120, winScreen.y + 40, 300, 500), "\t Score =" + (mainscore).ToString());
+            GUI.Label(new Rect(winScreen.x + 120, winScreen.y + 40, 300, 500), "\t Score =" + mainscore.ToString());
         }
 
         if (showWinScreen)
